@@ -1,0 +1,20 @@
+namespace FolderMerger16.Properties
+{
+    using System.CodeDom.Compiler;
+    using System.Configuration;
+    using System.Runtime.CompilerServices;
+
+    [GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "15.1.0.0")]
+    internal sealed class Settings : ApplicationSettingsBase
+    {
+        private static Settings defaultInstance = ((Settings) SettingsBase.Synchronized(new Settings()));
+
+        public static Settings Default
+        {
+            get
+            {
+                return defaultInstance;
+            }
+        }
+    }
+}
