@@ -2046,10 +2046,12 @@ namespace FolderMerger16
 
         private void Form1_DragEnter(object sender, DragEventArgs e)
         {
+            lst_sourcefolders_DragEnter(sender, e);
         }
 
         private void Form1_DragDrop(object sender, DragEventArgs e)
         {
+            lst_sourcefolders_DragDrop(sender, e);
         }
 
         private void bt_open_selected_Click(object sender, EventArgs e)

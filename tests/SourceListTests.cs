@@ -40,6 +40,14 @@ namespace FolderMerger16.Tests
                 var data = new DataObject(DataFormats.FileDrop, new[] { a, file, a, ui.Dir });
                 ui.Call("lst_sourcefolders_DragDrop", ui.Form, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
                 Assert.Equal(new[] { ui.Dir, a }, ui.Items("lst_sourcefolders").Cast<string>());
+
+                // Dropped on the window outside the list.
+                string b = Directory.CreateDirectory(Path.Combine(ui.Dir, "b")).FullName;
+                var onForm = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { b, a }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.None);
+                ui.Call("Form1_DragEnter", ui.Form, onForm);
+                Assert.Equal(DragDropEffects.Copy, onForm.Effect);
+                ui.Call("Form1_DragDrop", ui.Form, onForm);
+                Assert.Equal(new[] { ui.Dir, a, b }, ui.Items("lst_sourcefolders").Cast<string>());
             }
         }
 
