@@ -306,9 +306,9 @@ namespace FolderMerger16
                     }
                     else
                     {
-                        // Closes not started by the user, such as a system shutdown, are cancelled
-                        // while a list or project is open.
-                        e.Cancel = true;
+                        // Closes not started by the user are cancelled while a list or project is
+                        // open, except a system shutdown or logoff.
+                        e.Cancel = e.CloseReason != CloseReason.WindowsShutDown;
                     }
                 }
                 else
@@ -543,12 +543,14 @@ namespace FolderMerger16
                     // destination directory is not subfolder of source directory validity
                     try
                     {
-                        // Compares the start of the destination path with the whole source path.
-                        // Source C:\data and destination C:\data\out give "C:\data" == "C:\data",
-                        // so the pair is reported. When the destination is shorter than the
-                        // source, Substring throws and the empty catch treats the pair as
+                        // Compares the start of the destination path with the whole source path,
+                        // each ending in a separator. Source C:\data and destination C:\data\out
+                        // give "C:\data\" == "C:\data\", so the pair is reported; a sibling
+                        // C:\data2 gives "C:\data2" and is not. When the destination is shorter
+                        // than the source, Substring throws and the empty catch treats the pair as
                         // unrelated. The comparison is ordinal and case-sensitive.
-                        if (getDestDir().Substring(0, getListBoxElement(i).Length) == getListBoxElement(i))
+                        string srcDir = getListBoxElement(i).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+                        if ((getDestDir() + Path.DirectorySeparatorChar).Substring(0, srcDir.Length) == srcDir)
                         {
                             srcAllExist = false;
                             errCount++;
@@ -1044,8 +1046,9 @@ namespace FolderMerger16
             {
                 this.Invoke(new MethodInvoker(() => {
                     // Spaces are removed and the text is lowercased to match the lowercased paths
-                    // tested at 623 and 656.
-                    val = this.ed_extensions.Text.Replace(" ", string.Empty).ToLower();
+                    // tested at 623 and 656,
+                    // and each extension between the pipes is escaped, so it matches as typed.
+                    val = string.Join("|", this.ed_extensions.Text.Replace(" ", string.Empty).ToLower().Split('|').Select(Regex.Escape));
                 }));
             }
             catch { }
@@ -1498,7 +1501,13 @@ namespace FolderMerger16
                 catch { }
                 save_or_as = -1;
                 proj = "";
-                projUpdateTitle();
+                try
+                {
+                    this.Invoke(new MethodInvoker(() => {
+                        projUpdateTitle();
+                    }));
+                }
+                catch { }
                 MessageBox.Show("Could not save project. Unknown error.", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
@@ -1702,7 +1711,13 @@ namespace FolderMerger16
                 catch { }
                 isLoading = 0;
                 proj = "";
-                projUpdateTitle();
+                try
+                {
+                    this.Invoke(new MethodInvoker(() => {
+                        projUpdateTitle();
+                    }));
+                }
+                catch { }
                 MessageBox.Show("Could not load corrupt project file.", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
@@ -1856,7 +1871,7 @@ namespace FolderMerger16
         {
             foreach (String dir in Directory.EnumerateDirectories(sfbd.SelectedPath))
             {
-                if (lst_sourcefolders.FindStringExact(dir) == ListBox.NoMatches)
+                if ((int)this.Invoke(new Func<int>(() => lst_sourcefolders.FindStringExact(dir))) == ListBox.NoMatches)
                 {
                     SourceFoldersAdd(dir);
                 }
@@ -1866,6 +1881,8 @@ namespace FolderMerger16
         {
             srcEnable();
             bt_sourceparentfolder.Text = "Add source folder";
+            if (e.Error != null)
+                MessageBox.Show("Could not add source folders: " + e.Error.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             lst_sourcefolders.Focus();
             // save last source folder browser path
             lastSourceDir = sfbd.SelectedPath;
@@ -2029,7 +2046,7 @@ namespace FolderMerger16
 
         private void lst_sourcefolders_DragEnter(object sender, DragEventArgs e)
         {
-            e.Effect = DragDropEffects.Copy;
+            e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : DragDropEffects.None;
         }
 
         /// <summary>

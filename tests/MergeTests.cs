@@ -106,6 +106,19 @@ namespace FolderMerger16.Tests
         }
 
         [Fact]
+        public void Checks_LetADestinationBesideTheSource_WhoseNameStartsWithIt()
+        {
+            using (var ui = new Ui())
+            {
+                ui.Write("s/a.txt");
+                string dest = Path.Combine(ui.Dir, "s2");
+                ui.Merge(dest, Path.Combine(ui.Dir, "s"));
+                Assert.Empty(ui.Items("lst_errors"));
+                Assert.Equal("a.txt", Ui.Files(dest));
+            }
+        }
+
+        [Fact]
         public void Cancel_StopsTheMergeBeforeAllFilesAreCopied()
         {
             using (var ui = new Ui())

@@ -45,14 +45,14 @@ namespace FolderMerger16.Tests
         }
 
         [Fact]
-        public void Closing_WithSources_IsCancelledUnlessTheUserConfirms()
+        public void Closing_WithSources_IsCancelledUnlessTheUserConfirms_ButNotAShutdown()
         {
             using (var ui = new Ui())
             {
                 ui.Items("lst_sourcefolders").Add(ui.Dir);
                 var shutdown = new FormClosingEventArgs(CloseReason.WindowsShutDown, false);
                 ui.Call("Form1_FormClosing", ui.Form, shutdown);
-                Assert.True(shutdown.Cancel);
+                Assert.False(shutdown.Cancel);
                 var user = new FormClosingEventArgs(CloseReason.UserClosing, false);
                 Ui.Answer("No");
                 ui.Call("Form1_FormClosing", ui.Form, user);
