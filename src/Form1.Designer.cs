@@ -55,8 +55,8 @@ namespace FolderMerger16
             this.ed_filename = new System.Windows.Forms.TextBox();
             this.bt_removesourceselected = new System.Windows.Forms.Button();
             this.bt_clearsourcelist = new System.Windows.Forms.Button();
-            this.txt__ = new System.Windows.Forms.Label();
-            this.txt_ = new System.Windows.Forms.Label();
+            this.txt_sourcefolders = new System.Windows.Forms.Label();
+            this.txt_addsource = new System.Windows.Forms.Label();
             this.bt_sourceparentfolder = new System.Windows.Forms.Button();
             this.bt_destbrowse = new System.Windows.Forms.Button();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
@@ -360,23 +360,23 @@ namespace FolderMerger16
             this.bt_clearsourcelist.UseVisualStyleBackColor = true;
             this.bt_clearsourcelist.Click += new System.EventHandler(this.bt_clearsourcelist_Click);
             // 
-            // txt__
+            // txt_sourcefolders
             // 
-            this.txt__.AutoSize = true;
-            this.txt__.Location = new System.Drawing.Point(9, 86);
-            this.txt__.Name = "txt__";
-            this.txt__.Size = new System.Drawing.Size(243, 13);
-            this.txt__.TabIndex = 14;
-            this.txt__.Text = "Source folders: (their contents will be operated on)";
+            this.txt_sourcefolders.AutoSize = true;
+            this.txt_sourcefolders.Location = new System.Drawing.Point(9, 86);
+            this.txt_sourcefolders.Name = "txt_sourcefolders";
+            this.txt_sourcefolders.Size = new System.Drawing.Size(243, 13);
+            this.txt_sourcefolders.TabIndex = 14;
+            this.txt_sourcefolders.Text = "Source folders: (their contents will be operated on)";
             // 
-            // txt_
+            // txt_addsource
             // 
-            this.txt_.AutoSize = true;
-            this.txt_.Location = new System.Drawing.Point(9, 26);
-            this.txt_.Name = "txt_";
-            this.txt_.Size = new System.Drawing.Size(293, 13);
-            this.txt_.TabIndex = 15;
-            this.txt_.Text = "Add source folder(s): (their first-level subfolders will be added)";
+            this.txt_addsource.AutoSize = true;
+            this.txt_addsource.Location = new System.Drawing.Point(9, 26);
+            this.txt_addsource.Name = "txt_addsource";
+            this.txt_addsource.Size = new System.Drawing.Size(293, 13);
+            this.txt_addsource.TabIndex = 15;
+            this.txt_addsource.Text = "Add source folder(s): (their first-level subfolders will be added)";
             // 
             // bt_sourceparentfolder
             // 
@@ -558,8 +558,8 @@ namespace FolderMerger16
             this.grp_src.Controls.Add(this.lst_sourcefolders);
             this.grp_src.Controls.Add(this.bt_open_selected);
             this.grp_src.Controls.Add(this.bt_sourceparentfolder);
-            this.grp_src.Controls.Add(this.txt__);
-            this.grp_src.Controls.Add(this.txt_);
+            this.grp_src.Controls.Add(this.txt_sourcefolders);
+            this.grp_src.Controls.Add(this.txt_addsource);
             this.grp_src.Controls.Add(this.bt_source_selectall);
             this.grp_src.Controls.Add(this.bt_source_selectnone);
             this.grp_src.Controls.Add(this.bt_removesourceselected);
@@ -863,8 +863,8 @@ namespace FolderMerger16
         private System.Windows.Forms.TextBox ed_filename;
         private System.Windows.Forms.Button bt_removesourceselected;
         private System.Windows.Forms.Button bt_clearsourcelist;
-        private System.Windows.Forms.Label txt__;
-        private System.Windows.Forms.Label txt_;
+        private System.Windows.Forms.Label txt_sourcefolders;
+        private System.Windows.Forms.Label txt_addsource;
         private System.Windows.Forms.Button bt_sourceparentfolder;
         private System.Windows.Forms.Button bt_destbrowse;
         private System.Windows.Forms.ToolTip toolTip1;
