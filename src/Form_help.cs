@@ -45,8 +45,8 @@ namespace FolderMerger16
             // Cancelling the close keeps the form and its controls alive so the same instance can
             // be shown again; it is hidden instead.
             e.Cancel = true;
-            base.Opacity = 0.0;
-            base.Visible = false;
+            this.Opacity = 0.0;
+            this.Visible = false;
         }
 
         /// <summary>
@@ -71,7 +71,7 @@ namespace FolderMerger16
             }
             // Focus goes to the invisible, zero-size label so the read-only text box is not the
             // active control when the window appears.
-            base.ActiveControl = this.label1;
+            this.ActiveControl = this.label1;
         }
 
         private void InitializeComponent()
@@ -79,7 +79,7 @@ namespace FolderMerger16
             ComponentResourceManager manager = new ComponentResourceManager(typeof(form_help));
             this.txt_help = new TextBox();
             this.label1 = new Label();
-            base.SuspendLayout();
+            this.SuspendLayout();
             this.txt_help.BackColor = SystemColors.Window;
             this.txt_help.Font = new Font("Courier New", 9f);
             this.txt_help.Location = new Point(12, 12);
@@ -87,7 +87,7 @@ namespace FolderMerger16
             this.txt_help.Name = "txt_help";
             this.txt_help.ReadOnly = true;
             this.txt_help.ScrollBars = ScrollBars.Vertical;
-            this.txt_help.Size = new Size(600, 0x159);
+            this.txt_help.Size = new Size(600, 345);
             this.txt_help.TabIndex = 0;
             this.txt_help.TabStop = false;
             this.label1.AutoSize = true;
@@ -96,23 +96,23 @@ namespace FolderMerger16
             this.label1.Size = new Size(0, 13);
             this.label1.TabIndex = 1;
             this.label1.Visible = false;
-            base.AutoScaleDimensions = new SizeF(6f, 13f);
-            base.AutoScaleMode = AutoScaleMode.Font;
+            this.AutoScaleDimensions = new SizeF(6f, 13f);
+            this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = SystemColors.Window;
-            base.ClientSize = new Size(0x270, 0x171);
-            base.Controls.Add(this.label1);
-            base.Controls.Add(this.txt_help);
-            base.Icon = (Icon) manager.GetObject("$this.Icon");
-            base.MaximizeBox = false;
-            base.MinimizeBox = false;
-            base.Name = "form_help";
-            base.Opacity = 0.0;
-            base.StartPosition = FormStartPosition.CenterScreen;
+            this.ClientSize = new Size(624, 369);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.txt_help);
+            this.Icon = (Icon) manager.GetObject("$this.Icon");
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "form_help";
+            this.Opacity = 0.0;
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Help";
-            base.FormClosing += new FormClosingEventHandler(this.form_help_FormClosing);
-            base.VisibleChanged += new EventHandler(this.form_help_VisibleChanged);
-            base.ResumeLayout(false);
-            base.PerformLayout();
+            this.FormClosing += new FormClosingEventHandler(this.form_help_FormClosing);
+            this.VisibleChanged += new EventHandler(this.form_help_VisibleChanged);
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         /// <summary>

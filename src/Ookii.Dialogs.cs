@@ -58,15 +58,15 @@ namespace Ookii.Dialogs
     public enum ShellAnimation
     {
         FileMove = 160,
-        FileCopy = 0xa1,
-        PermanentDelete = 0xa4,
-        FromRecycleBinDelete = 0xa3,
-        ToRecycleBinDelete = 0xa2,
-        FlyingPapers = 0xa5,
-        SearchGlobe = 0xa6,
+        FileCopy = 161,
+        PermanentDelete = 164,
+        FromRecycleBinDelete = 163,
+        ToRecycleBinDelete = 162,
+        FlyingPapers = 165,
+        SearchGlobe = 166,
         SearchFlashlight = 150,
-        SearchDocument = 0x97,
-        SearchComputer = 0x98
+        SearchDocument = 151,
+        SearchComputer = 152
     }
 
     public enum TaskDialogButtonStyle
