@@ -50,7 +50,7 @@ namespace FolderMerger16
         public Form1()
         {
             InitializeComponent();
-            wintitle = this.Text.ToString();
+            wintitle = this.Text;
             help.Opacity = 0;
             help.Visible = false;
             assocFileExt();
@@ -623,7 +623,7 @@ namespace FolderMerger16
                                 if (backgroundWorker1.CancellationPending == false)
                                 {
                                     // if this destination subfolder does not exist
-                                    destFilePath = getDestDir() + CutRight(dir, dir.ToString().Length - srcSearchDir.Length);
+                                    destFilePath = getDestDir() + CutRight(dir, dir.Length - srcSearchDir.Length);
                                     if (!Directory.Exists(destFilePath))
                                     {
                                         // create destination subfolder
@@ -706,9 +706,9 @@ namespace FolderMerger16
                     totalOps = 1;
             // Progress is 100 / totalOps * curOp. With 200 files and curOp 50 this gives "50/200
             // (25.00%)". InvariantCulture keeps the decimal point as '.' on any locale.
-            lastOpText = "Operation: " + curOp.ToString() + "/" + totalOps.ToString() + " (" + (100/((double)totalOps*1)*curOp).ToString("0.00", CultureInfo.InvariantCulture) + "%)";
+            lastOpText = "Operation: " + curOp.ToString() + "/" + totalOps.ToString() + " (" + (100 / (double)totalOps * curOp).ToString("0.00", CultureInfo.InvariantCulture) + "%)";
             changeLabel(lastOpText);
-            changeWinTitle((100 / ((double)totalOps * 1) * curOp).ToString("0.00", CultureInfo.InvariantCulture) + "%");
+            changeWinTitle((100 / (double)totalOps * curOp).ToString("0.00", CultureInfo.InvariantCulture) + "%");
 
             // process all source directories
             for (int j = 0; j < getListBoxSize(); j++)
@@ -748,7 +748,7 @@ namespace FolderMerger16
                                 {
                                     // Structure mode: the path relative to the source root is
                                     // appended to the destination, as at 570.
-                                    destFilePath = getDestDir() + CutRight(f, f.ToString().Length - srcSearchFile.Length);
+                                    destFilePath = getDestDir() + CutRight(f, f.Length - srcSearchFile.Length);
                                 }
                                 else if(isRad(2))
                                 {
@@ -858,9 +858,9 @@ namespace FolderMerger16
                                     if (!backgroundWorker1.CancellationPending)
                                         if (totalOps == 0)
                                             totalOps = 1;
-                                    lastOpText = "Operation: " + curOp.ToString() + "/" + totalOps.ToString() + " (" + (100 / ((double)totalOps * 1) * curOp).ToString("0.00", CultureInfo.InvariantCulture) + "%)";
+                                    lastOpText = "Operation: " + curOp.ToString() + "/" + totalOps.ToString() + " (" + (100 / (double)totalOps * curOp).ToString("0.00", CultureInfo.InvariantCulture) + "%)";
                                     changeLabel(lastOpText);
-                                    changeWinTitle((100 / ((double)totalOps * 1) * curOp).ToString("0.00", CultureInfo.InvariantCulture) + "%");
+                                    changeWinTitle((100 / (double)totalOps * curOp).ToString("0.00", CultureInfo.InvariantCulture) + "%");
                                     changeLabelMerged("Merged: " + totalfiles.ToString());
                                     changeLabelError("Conflicts: " + errCount);
                                     // curOp is incremented after the label update, so the first
@@ -1731,27 +1731,27 @@ namespace FolderMerger16
                     if (i == 1)
                         this.ed_dest.Text = t;
                     if (i == 2)
-                        this.rad1.Checked = t.Equals("True") ? true : false;
+                        this.rad1.Checked = t.Equals("True");
                     if (i == 3)
-                        this.rad2.Checked = t.Equals("True") ? true : false;
+                        this.rad2.Checked = t.Equals("True");
                     if (i == 4)
-                        this.rad3.Checked = t.Equals("True") ? true : false;
+                        this.rad3.Checked = t.Equals("True");
                     if (i == 5)
-                        this.rad4.Checked = t.Equals("True") ? true : false;
+                        this.rad4.Checked = t.Equals("True");
                     if (i == 6)
-                        this.rad5.Checked = t.Equals("True") ? true : false;
+                        this.rad5.Checked = t.Equals("True");
                     if (i == 7)
-                        this.rad6.Checked = t.Equals("True") ? true : false;
+                        this.rad6.Checked = t.Equals("True");
                     if (i == 8)
-                        this.rad7.Checked = t.Equals("True") ? true : false;
+                        this.rad7.Checked = t.Equals("True");
                     if (i == 9)
-                        this.rad8.Checked = t.Equals("True") ? true : false;
+                        this.rad8.Checked = t.Equals("True");
                     if (i == 10)
-                        this.rad9.Checked = t.Equals("True") ? true : false;
+                        this.rad9.Checked = t.Equals("True");
                     if (i == 11)
-                        this.chk_showdestonend.Checked = t.Equals("True") ? true : false;
+                        this.chk_showdestonend.Checked = t.Equals("True");
                     if (i == 12)
-                        this.chk_autostart.Checked = t.Equals("True") ? true : false;
+                        this.chk_autostart.Checked = t.Equals("True");
                     if (i == 13)
                     {
                         if (t.Equals("/"))
@@ -1776,7 +1776,7 @@ namespace FolderMerger16
                     }
                     if (i == 15)
                     {
-                        this.chk_autominimize.Checked = t.Equals("True") ? true : false;
+                        this.chk_autominimize.Checked = t.Equals("True");
                         // On launch from Explorer the window is minimized at most once. The flag
                         // stops later loads in the same session from changing the window state.
                         if ((chk_autominimize.Checked) && (Program.projFromExplorer.Length > 0) && File.Exists(Program.projFromExplorer))
@@ -1906,7 +1906,6 @@ namespace FolderMerger16
         {
             // Holds the listbox's live SelectedItems collection. As items are removed, this
             // collection shrinks.
-            src_remSelItems = new System.Windows.Forms.ListBox.SelectedObjectCollection(this.lst_sourcefolders);
             src_remSelItems = this.lst_sourcefolders.SelectedItems;
             // Nothing is selected (-1), so no worker runs and the controls stay enabled.
             if (lst_sourcefolders.SelectedIndex != -1)
@@ -2084,8 +2083,7 @@ namespace FolderMerger16
                 {
                     if (MessageBox.Show("Are you sure you want open " + lst_sourcefolders.SelectedItems.Count.ToString() + " folders?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                     {
-                        var selitems = new System.Windows.Forms.ListBox.SelectedObjectCollection(this.lst_sourcefolders);
-                        selitems = this.lst_sourcefolders.SelectedItems;
+                        var selitems = this.lst_sourcefolders.SelectedItems;
                         // Each selected folder that still exists is opened in its own Explorer
                         // window.
                         for (int i = 0; i < selitems.Count; ++i)
