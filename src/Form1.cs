@@ -681,9 +681,9 @@ namespace FolderMerger16
                 try
                 {
                     // This branch is taken whenever the extension filter (5) is off, whatever the
-                    // name filter (4) is. The else branch is taken whenever 5 is on. The same
-                    // split is used at 653, so the total counts the same set that is later
-                    // enumerated.
+                    // name filter (4) is. The else branch is taken whenever 5 is on. The file
+                    // search below uses the same split, so the total counts the same set that is
+                    // later enumerated.
                     if ((!isRad(4) && !isRad(5)) || (!isRad(5) && isRad(4)))
                         totalOps += Directory.EnumerateFiles(getListBoxElement(k), "*.*", SearchOption.AllDirectories).Count();
                     else if ((isRad(5) && !isRad(4)) || (isRad(5) && isRad(4)))
@@ -737,7 +737,7 @@ namespace FolderMerger16
                     try
                     {
                         // An exception raised while enumerating (for example an access denied in a
-                        // subfolder) ends this source's loop. It is caught at 779, and the
+                        // subfolder) ends this source's loop. It is caught below, and the
                         // remaining files of that source are skipped.
                         foreach (var f in files)
                         {
@@ -747,7 +747,7 @@ namespace FolderMerger16
                                 if(isRad(1))
                                 {
                                     // Structure mode: the path relative to the source root is
-                                    // appended to the destination, as at 570.
+                                    // appended to the destination, as in the folder pass.
                                     destFilePath = getDestDir() + CutRight(f, f.Length - srcSearchFile.Length);
                                 }
                                 else if(isRad(2))
@@ -957,11 +957,11 @@ namespace FolderMerger16
             else if (isRad(8)) // keep both
             {
                 // The candidate name is always rebuilt from the original dest, so the numbers do
-                // not pile up. report.txt gives report (2).txt, then report (3).txt, and so on; "
-                // (1)" is never produced.
+                // not pile up. report.txt gives report (2).txt, then report (3).txt, and so on;
+                // "report (1).txt" is never produced.
                 string newdest = dest;
                 int i = 1;
-                // This check and the copy at 858 are separate steps. If a file with the name
+                // This check and the copy below are separate steps. If a file with the name
                 // appears in between, File.Copy without overwrite throws.
                 while (File.Exists(newdest))
                 {
@@ -1046,8 +1046,8 @@ namespace FolderMerger16
             {
                 this.Invoke(new MethodInvoker(() => {
                     // Spaces are removed and the text is lowercased to match the lowercased paths
-                    // tested at 623 and 656,
-                    // and each extension between the pipes is escaped, so it matches as typed.
+                    // tested in mergeFolders, and each extension between the pipes is escaped, so
+                    // it matches as typed.
                     val = string.Join("|", this.ed_extensions.Text.Replace(" ", string.Empty).ToLower().Split('|').Select(Regex.Escape));
                 }));
             }
@@ -1785,7 +1785,7 @@ namespace FolderMerger16
                                 this.WindowState = FormWindowState.Minimized;
                             this.projFromExplorerMinFlag = 1;
                         }
-                        // Without autominimize, the window minimized at startup (line 171) is
+                        // Without autominimize, the window minimized at startup (Form1_Load) is
                         // restored.
                         if ((chk_autominimize.Checked) == false && (Program.projFromExplorer.Length > 0) && File.Exists(Program.projFromExplorer) && (this.projFromExplorerMinFlag == 0))
                         {
